@@ -1,0 +1,7 @@
+namespace Connect.DependencyServices
+{
+    public interface IDependencyServices
+    {
+        string ImagesPath { get; }
+    }
+}
