@@ -1,5 +1,3 @@
-using SQLite;
-
 namespace Core
 {
     public class Images
