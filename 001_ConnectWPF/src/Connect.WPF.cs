@@ -259,7 +259,8 @@ namespace Connect.WPF
 
         /// <summary>
         /// Mouse input with every button released, such as a plain move, does not extend the
-        /// session. Button presses and other keyboard input do.
+        /// session, nor does keyboard input while an arrow key or Tab is down, such as moving
+        /// the focus. Button presses and other keyboard input do.
         /// </summary>
         private static void OnActivity(object sender, PreProcessInputEventArgs e)
         {
@@ -286,15 +287,10 @@ namespace Connect.WPF
                 {
                     KeyboardEventArgs keyboard = (KeyboardEventArgs)e.StagingItem.Input;
 
-                    if (keyboard.KeyboardDevice.IsKeyUp(Key.Left) &&
-                         keyboard.KeyboardDevice.IsKeyUp(Key.Right) &&
-                         keyboard.KeyboardDevice.IsKeyUp(Key.Down) &&
-                         keyboard.KeyboardDevice.IsKeyUp(Key.Up) &&
-                         keyboard.KeyboardDevice.IsKeyUp(Key.Tab) &&
-                         keyboard.KeyboardDevice.IsKeyDown(Key.Left) &&
-                         keyboard.KeyboardDevice.IsKeyDown(Key.Right) &&
-                         keyboard.KeyboardDevice.IsKeyDown(Key.Down) &&
-                         keyboard.KeyboardDevice.IsKeyDown(Key.Up) &&
+                    if (keyboard.KeyboardDevice.IsKeyDown(Key.Left) ||
+                         keyboard.KeyboardDevice.IsKeyDown(Key.Right) ||
+                         keyboard.KeyboardDevice.IsKeyDown(Key.Down) ||
+                         keyboard.KeyboardDevice.IsKeyDown(Key.Up) ||
                          keyboard.KeyboardDevice.IsKeyDown(Key.Tab)
                         )
                         return;
