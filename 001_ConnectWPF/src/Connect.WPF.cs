@@ -104,7 +104,7 @@ namespace Connect.WPF
             // PreProcessInput sees every input event before it is routed, so activity anywhere in
             // the window is counted.
             InputManager.Current.PreProcessInput += OnActivity;
-            Closing += Window18_Closing;
+            Closing += MainWindow_Closing;
             SizeChanged += MainWindow_SizeChanged;
         }
 
@@ -237,7 +237,7 @@ namespace Connect.WPF
             }
         }
 
-        private void Window18_Closing(object sender, CancelEventArgs e)
+        private void MainWindow_Closing(object sender, CancelEventArgs e)
         {
             if (CanApplicationClose())
             {
