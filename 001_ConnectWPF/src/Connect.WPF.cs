@@ -252,8 +252,8 @@ namespace Connect.WPF
 
         private bool CanApplicationClose()
         {
-            return MessageBox.Show(string.Format("Application will close"),
-                                "Confirm", MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK ? true : false;
+            return MessageBox.Show("Application will close",
+                                "Confirm", MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK;
         }
 
 
