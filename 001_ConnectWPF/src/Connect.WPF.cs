@@ -18,7 +18,6 @@ namespace Connect.WPF
 {
     public partial class App : System.Windows.Application
     {
-        #region Methods
         static Mutex _mutex;
         #region Methods
 
@@ -45,11 +44,8 @@ namespace Connect.WPF
             base.OnStartup(e);
         }
         #endregion
+    }
 
-    #endregion
-}
-
-    #region Methods
     public partial class MainWindow
     {
         #region Fields
@@ -301,5 +297,4 @@ namespace Connect.WPF
         }
         #endregion
     }
-    #endregion
 }
