@@ -1,4 +1,3 @@
-using Plugin.Iconize.Fonts;
 using System.Collections.Generic;
 
 namespace Plugin.Iconize.Fonts
