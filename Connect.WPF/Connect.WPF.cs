@@ -156,7 +156,7 @@ namespace Connect.WPF
                             // userId 7, studentId 12, procedure 3 and an old file named "x-5.jpg"
                             // give "PE-7-12-3-5.jpg". The name is built by concatenation, since
                             // the format string has no placeholders.
-                            var photoName = String.Format("PE-" + userId + '-' + studentId + '-' + skillProcedureId + '-'+file.Name.Split('-').Last() + "");
+                            var photoName = String.Format("PE-" + userId + '-' + studentId + '-' + skillProcedureId + '-'+file.Name.Split('-').Last());
                             // path already begins with imageDirPath, so when that path is rooted,
                             // Path.Combine returns path plus photoName.
                             var photoPath = Path.Combine(imageDirPath, path, photoName);
